@@ -20,10 +20,7 @@ while (line != null)
     // A button's number clicks at the centre of that button as the last pass drew it.
     (float x, float y)? click = null;
     if (int.TryParse(line, out var number) && number >= 1 && number <= GUI.buttons.Count)
-    {
-        var rect = GUI.buttons[number - 1].rect;
-        click = (rect.x + rect.width / 2, rect.y + rect.height / 2);
-    }
+        click = GUI.buttons[number - 1].rect.center;
     GUI.NewPass(click);
     Send(scene, "OnGUI");
     if (Application.quitRequested)

@@ -52,6 +52,12 @@ namespace UnityEngine
             this.width = width;
             this.height = height;
         }
+
+        // Where the host and the tests put a click on a button.
+        public (float x, float y) center
+        {
+            get { return (x + width / 2, y + height / 2); }
+        }
     }
 
     // Colours are drawn by a renderer, which is not rebuilt here.

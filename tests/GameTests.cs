@@ -23,7 +23,7 @@ public class GameTests
     {
         scene.Update();
         Input.held.Clear();
-        GUI.NewPass(clicked == null ? null : (clicked.rect.x + clicked.rect.width / 2, clicked.rect.y + clicked.rect.height / 2));
+        GUI.NewPass(clicked?.rect.center);
         try
         {
             scene.OnGUI();
