@@ -692,10 +692,12 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
             if (destroy65 == evet)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 4, UnityEngine.Screen.height / 10 * 6, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), "()"))
                 {
-                    // Brackets are refused if the expression evaluates to 0, already ends in ")",
-                    // or ends with an operator or "=". This check is also skipped in answer mode.
+                    // Brackets are refused if the expression already ends in ")", ends with an
+                    // operator or "=", or evaluates to 0. The endings are checked first, so the
+                    // evaluator only sees complete expressions. The check is skipped in answer
+                    // mode.
                     if (islemdetay.Length > 0 && !islemsonucla)
-                        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Scripting.Evaluator.Eval(baglam, islemdetay), 0) || islemdetay.Substring(islemdetay.Length - 1, 1) == "+" || islemdetay.Substring(islemdetay.Length - 1, 1) == "-" || islemdetay.Substring(islemdetay.Length - 1, 1) == "*" || islemdetay.Substring(islemdetay.Length - 1, 1) == "/" || islemdetay.Substring(islemdetay.Length - 1, 1) == "=" || islemdetay.Substring(islemdetay.Length - 1, 1) == ")")
+                        if (islemdetay.Substring(islemdetay.Length - 1, 1) == "+" || islemdetay.Substring(islemdetay.Length - 1, 1) == "-" || islemdetay.Substring(islemdetay.Length - 1, 1) == "*" || islemdetay.Substring(islemdetay.Length - 1, 1) == "/" || islemdetay.Substring(islemdetay.Length - 1, 1) == "=" || islemdetay.Substring(islemdetay.Length - 1, 1) == ")" || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Scripting.Evaluator.Eval(baglam, islemdetay), 0))
                             return;
                     // An empty expression has nothing to wrap. This check is separate because the
                     // test above only runs on non-empty text.
@@ -719,9 +721,10 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 7 / 2, UnityEngine.Screen.height / 10 * 8 - 20, UnityEngine.Screen.width / 7, UnityEngine.Screen.height / 9), "+"))
             {
                 // An operator needs something to its left. It is refused on an empty expression,
-                // after another operator, or after "=", so two operators never appear in a row.
+                // after another operator, or after "=" (islemsonucla, as "=" appends nothing), so
+                // two operators never appear in a row and an operator is never taken as an answer.
                 // Sound plays only when the operator is accepted.
-                if (islemdetay.Length == 0 || islemdetay.Substring(islemdetay.Length - 1, 1) == "+" || islemdetay.Substring(islemdetay.Length - 1, 1) == "-" || islemdetay.Substring(islemdetay.Length - 1, 1) == "*" || islemdetay.Substring(islemdetay.Length - 1, 1) == "/" || islemdetay.Substring(islemdetay.Length - 1, 1) == "=")
+                if (islemdetay.Length == 0 || islemdetay.Substring(islemdetay.Length - 1, 1) == "+" || islemdetay.Substring(islemdetay.Length - 1, 1) == "-" || islemdetay.Substring(islemdetay.Length - 1, 1) == "*" || islemdetay.Substring(islemdetay.Length - 1, 1) == "/" || islemdetay.Substring(islemdetay.Length - 1, 1) == "=" || islemsonucla)
                     return;
                 this.audio.PlayOneShot(islem);
                 this.audio.Play();
@@ -730,7 +733,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
 
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 7 / 2 + UnityEngine.Screen.width / 7, UnityEngine.Screen.height / 10 * 8 - 20, UnityEngine.Screen.width / 7, UnityEngine.Screen.height / 9), "-"))
             {
-                if (islemdetay.Length == 0 || islemdetay.Substring(islemdetay.Length - 1, 1) == "+" || islemdetay.Substring(islemdetay.Length - 1, 1) == "-" || islemdetay.Substring(islemdetay.Length - 1, 1) == "*" || islemdetay.Substring(islemdetay.Length - 1, 1) == "/" || islemdetay.Substring(islemdetay.Length - 1, 1) == "=")
+                if (islemdetay.Length == 0 || islemdetay.Substring(islemdetay.Length - 1, 1) == "+" || islemdetay.Substring(islemdetay.Length - 1, 1) == "-" || islemdetay.Substring(islemdetay.Length - 1, 1) == "*" || islemdetay.Substring(islemdetay.Length - 1, 1) == "/" || islemdetay.Substring(islemdetay.Length - 1, 1) == "=" || islemsonucla)
                     return;
                 this.audio.PlayOneShot(islem);
                 this.audio.Play();
@@ -739,7 +742,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
 
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 7 / 2 + UnityEngine.Screen.width / 7 * 2, UnityEngine.Screen.height / 10 * 8 - 20, UnityEngine.Screen.width / 7, UnityEngine.Screen.height / 9), "*"))
             {
-                if (islemdetay.Length == 0 || islemdetay.Substring(islemdetay.Length - 1, 1) == "+" || islemdetay.Substring(islemdetay.Length - 1, 1) == "-" || islemdetay.Substring(islemdetay.Length - 1, 1) == "*" || islemdetay.Substring(islemdetay.Length - 1, 1) == "/" || islemdetay.Substring(islemdetay.Length - 1, 1) == "=")
+                if (islemdetay.Length == 0 || islemdetay.Substring(islemdetay.Length - 1, 1) == "+" || islemdetay.Substring(islemdetay.Length - 1, 1) == "-" || islemdetay.Substring(islemdetay.Length - 1, 1) == "*" || islemdetay.Substring(islemdetay.Length - 1, 1) == "/" || islemdetay.Substring(islemdetay.Length - 1, 1) == "=" || islemsonucla)
                     return;
                 this.audio.PlayOneShot(islem);
                 this.audio.Play();
@@ -748,7 +751,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
 
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 7 / 2 + UnityEngine.Screen.width / 7 * 3, UnityEngine.Screen.height / 10 * 8 - 20, UnityEngine.Screen.width / 7, UnityEngine.Screen.height / 9), "/"))
             {
-                if (islemdetay.Length == 0 || islemdetay.Substring(islemdetay.Length - 1, 1) == "+" || islemdetay.Substring(islemdetay.Length - 1, 1) == "-" || islemdetay.Substring(islemdetay.Length - 1, 1) == "*" || islemdetay.Substring(islemdetay.Length - 1, 1) == "/" || islemdetay.Substring(islemdetay.Length - 1, 1) == "=")
+                if (islemdetay.Length == 0 || islemdetay.Substring(islemdetay.Length - 1, 1) == "+" || islemdetay.Substring(islemdetay.Length - 1, 1) == "-" || islemdetay.Substring(islemdetay.Length - 1, 1) == "*" || islemdetay.Substring(islemdetay.Length - 1, 1) == "/" || islemdetay.Substring(islemdetay.Length - 1, 1) == "=" || islemsonucla)
                     return;
                 this.audio.PlayOneShot(islem);
                 this.audio.Play();
@@ -757,10 +760,10 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
 
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 7 / 2 + UnityEngine.Screen.width / 7 * 4, UnityEngine.Screen.height / 10 * 8 - 20, UnityEngine.Screen.width / 7, UnityEngine.Screen.height / 9), "="))
             {
-                // "=" is refused on an empty expression or one ending in an operator, so the
-                // evaluator only sees complete expressions. Nothing is appended; the flag alone
-                // switches the next tile tap to answer mode.
-                if (islemdetay.Length == 0 || islemdetay.Substring(islemdetay.Length - 1, 1) == "+" || islemdetay.Substring(islemdetay.Length - 1, 1) == "-" || islemdetay.Substring(islemdetay.Length - 1, 1) == "*" || islemdetay.Substring(islemdetay.Length - 1, 1) == "/")
+                // "=" is refused on an empty expression, one ending in an operator, or the
+                // wrong-answer feedback, so the evaluator only sees complete expressions. Nothing
+                // is appended; the flag alone switches the next tile tap to answer mode.
+                if (islemdetay.Length == 0 || islemdetay.Substring(islemdetay.Length - 1, 1) == "+" || islemdetay.Substring(islemdetay.Length - 1, 1) == "-" || islemdetay.Substring(islemdetay.Length - 1, 1) == "*" || islemdetay.Substring(islemdetay.Length - 1, 1) == "/" || islemdetay.Substring(0, 1) == "|")
                     return;
                 islemsonucla = true;
                 this.audio.PlayOneShot(btnsound);

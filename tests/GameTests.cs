@@ -198,6 +198,8 @@ public class GameTests
         Tap(level, answer);
         Assert.Equal("Current:18", Current);
         Click(level, "=");
+        // An operator after "=" is refused, not taken as the answer.
+        Click(level, "+");
         Tap(level, answer);
         Assert.Equal("Score:18", Score);
         Assert.Equal("Current:0", Current);
@@ -219,6 +221,8 @@ public class GameTests
         Tap(level, wrong);
         Assert.Equal("Score:-100", Score);
         Assert.Equal($"| {dividend / divisor} ? {wrong} |", Expression);
+        // "=" on the feedback is refused, so the next tile starts an expression.
+        Click(level, "=");
         Click(level, "+");
         Assert.Equal("", Expression);
         Assert.Equal("Current:0", Current);
