@@ -19,15 +19,15 @@ public class main : MonoBehaviour
 
     public virtual void Update()
     {
-        // Escape is the Android back key; GetKey fires every frame while held, so reload can
-        // repeat until release.
+        // Escape is the Android back key. Menu reloads the scene once a press: GetKeyDown fires
+        // only in the frame the key goes down, where GetKey would reload every frame it is held.
         if (((global::UnityEngine.Application.platform == global::UnityEngine.RuntimePlatform.Android)))
         {
             if (global::UnityEngine.Input.GetKey(global::UnityEngine.KeyCode.Escape))
             {
                 global::UnityEngine.Application.Quit();
             }
-            if (global::UnityEngine.Input.GetKey(global::UnityEngine.KeyCode.Menu))
+            if (global::UnityEngine.Input.GetKeyDown(global::UnityEngine.KeyCode.Menu))
             {
                 global::UnityEngine.Application.LoadLevel("main");
             }

@@ -120,6 +120,12 @@ namespace UnityEngine
         {
             return held.Contains(key);
         }
+
+        // The host holds a key for one frame only, so a held key always went down in this frame.
+        public static bool GetKeyDown(KeyCode key)
+        {
+            return held.Contains(key);
+        }
     }
 
     // Vibration is a device: nothing happens here.
