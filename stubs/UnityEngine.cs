@@ -124,7 +124,7 @@ namespace UnityEngine
         // The host holds a key for one frame only, so a held key always went down in this frame.
         public static bool GetKeyDown(KeyCode key)
         {
-            return held.Contains(key);
+            return GetKey(key);
         }
     }
 
