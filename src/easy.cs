@@ -236,7 +236,6 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
     /// </summary>
     public virtual void islemler(System.String parametre, int deger)
     {
-        bool evet = true;
         easy.IslemBaglami baglam = new easy.IslemBaglami(this);
         baglam.parametre = parametre;
         baglam.deger = deger;
@@ -253,7 +252,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
 
         // Answer mode. The expression is evaluated by the UnityScript evaluator with baglam as
         // context and compared with the tapped value.
-        if (islemsonucla == evet)
+        if (islemsonucla)
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Scripting.Evaluator.Eval(baglam, islemdetay), baglam.deger))
             {
                 // Correct answer: the expression is cleared and puan moves into skor. For example,
@@ -305,7 +304,6 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
     /// </summary>
     public virtual void OnGUI()
     {
-        bool evet = true;
         easy.GuiBaglami baglam = new easy.GuiBaglami(this);
         // Font sizes step with screen width: up to 480 px gets 25, up to 720 px gets 35, and wider
         // gets 45. Because these set the shared skin, they affect every button and label.
@@ -334,7 +332,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
             // five tiles of width w/6 are centred with w/12 to spare on each side. Row r sits at y
             // = r*h/10. For example, on a 480-wide screen the columns start at 40, 120, 200, 280
             // and 360.
-            if (destroy11 == evet)
+            if (destroy11)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2, UnityEngine.Screen.height / 10, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi11.ToString()))
                 {
                     // While building, a number cannot follow a digit or ")". This stops two tiles
@@ -351,7 +349,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy12 == evet)
+            if (destroy12)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 10, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi12.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -363,7 +361,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy13 == evet)
+            if (destroy13)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 2, UnityEngine.Screen.height / 10, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi13.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -375,7 +373,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy14 == evet)
+            if (destroy14)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 3, UnityEngine.Screen.height / 10, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi14.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -387,7 +385,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy15 == evet)
+            if (destroy15)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 4, UnityEngine.Screen.height / 10, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi15.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -399,7 +397,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy21 == evet)
+            if (destroy21)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2, UnityEngine.Screen.height / 10 * 2, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi21.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -411,7 +409,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy22 == evet)
+            if (destroy22)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 10 * 2, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi22.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -423,7 +421,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy23 == evet)
+            if (destroy23)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 2, UnityEngine.Screen.height / 10 * 2, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi23.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -435,7 +433,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy24 == evet)
+            if (destroy24)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 3, UnityEngine.Screen.height / 10 * 2, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi24.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -447,7 +445,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy25 == evet)
+            if (destroy25)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 4, UnityEngine.Screen.height / 10 * 2, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi25.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -459,7 +457,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy31 == evet)
+            if (destroy31)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2, UnityEngine.Screen.height / 10 * 3, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi31.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -471,7 +469,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy32 == evet)
+            if (destroy32)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 10 * 3, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi32.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -483,7 +481,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy33 == evet)
+            if (destroy33)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 2, UnityEngine.Screen.height / 10 * 3, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi33.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -495,7 +493,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy34 == evet)
+            if (destroy34)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 3, UnityEngine.Screen.height / 10 * 3, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi34.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -507,7 +505,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy35 == evet)
+            if (destroy35)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 4, UnityEngine.Screen.height / 10 * 3, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi35.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -519,7 +517,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy41 == evet)
+            if (destroy41)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2, UnityEngine.Screen.height / 10 * 4, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi41.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -531,7 +529,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy42 == evet)
+            if (destroy42)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 10 * 4, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi42.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -543,7 +541,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy43 == evet)
+            if (destroy43)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 2, UnityEngine.Screen.height / 10 * 4, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi43.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -555,7 +553,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy44 == evet)
+            if (destroy44)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 3, UnityEngine.Screen.height / 10 * 4, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi44.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -567,7 +565,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy45 == evet)
+            if (destroy45)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 4, UnityEngine.Screen.height / 10 * 4, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi45.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -579,7 +577,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy51 == evet)
+            if (destroy51)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2, UnityEngine.Screen.height / 10 * 5, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi51.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -591,7 +589,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy52 == evet)
+            if (destroy52)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 10 * 5, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi52.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -603,7 +601,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy53 == evet)
+            if (destroy53)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 2, UnityEngine.Screen.height / 10 * 5, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi53.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -615,7 +613,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy54 == evet)
+            if (destroy54)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 3, UnityEngine.Screen.height / 10 * 5, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi54.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -627,7 +625,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy55 == evet)
+            if (destroy55)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 4, UnityEngine.Screen.height / 10 * 5, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi55.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -639,7 +637,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy61 == evet)
+            if (destroy61)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2, UnityEngine.Screen.height / 10 * 6, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi61.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -651,7 +649,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy62 == evet)
+            if (destroy62)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 10 * 6, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi62.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -663,7 +661,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy63 == evet)
+            if (destroy63)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 2, UnityEngine.Screen.height / 10 * 6, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi63.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -675,7 +673,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                     this.audio.Play();
                 }
 
-            if (destroy64 == evet)
+            if (destroy64)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 3, UnityEngine.Screen.height / 10 * 6, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), sayi64.ToString()))
                 {
                     if (islemdetay.Length > 0 && !islemsonucla)
@@ -689,7 +687,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
 
             // Tile 65 is not a number. It draws "()" and wraps the current expression in brackets;
             // sayi65 is rolled but never shown.
-            if (destroy65 == evet)
+            if (destroy65)
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 6 / 2 + UnityEngine.Screen.width / 6 * 4, UnityEngine.Screen.height / 10 * 6, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 12), "()"))
                 {
                     // Brackets are refused if the expression already ends in ")", ends with an
