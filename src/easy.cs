@@ -104,8 +104,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
     private EvaluationDomain __eval_domain;
 
     /// <summary>
-    /// All thirty tiles start visible. Each assignment appears twice; the second set repeats the
-    /// first and changes nothing.
+    /// All thirty tiles start visible.
     /// </summary>
     public easy()
     {
@@ -140,38 +139,6 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
         this.destroy63 = true;
         this.destroy64 = true;
         this.destroy65 = true;
-        islemdetay = string.Empty;
-        destroy11 = true;
-        destroy12 = true;
-        destroy13 = true;
-        destroy14 = true;
-        destroy15 = true;
-        destroy21 = true;
-        destroy22 = true;
-        destroy23 = true;
-        destroy24 = true;
-        destroy25 = true;
-        destroy31 = true;
-        destroy32 = true;
-        destroy33 = true;
-        destroy34 = true;
-        destroy35 = true;
-        destroy41 = true;
-        destroy42 = true;
-        destroy43 = true;
-        destroy44 = true;
-        destroy45 = true;
-        destroy51 = true;
-        destroy52 = true;
-        destroy53 = true;
-        destroy54 = true;
-        destroy55 = true;
-        destroy61 = true;
-        destroy62 = true;
-        destroy63 = true;
-        destroy64 = true;
-        destroy65 = true;
-        return;
     }
 
     /// <summary>
