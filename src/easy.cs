@@ -243,7 +243,7 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                 UnityEngine.Handheld.Vibrate();
                 // Shows the result and the tapped value as "| result ? value |". The leading "|"
                 // makes the next call clear it. The expression is evaluated a second time here.
-                this.islemdetay = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("| ", UnityScript.Scripting.Evaluator.Eval(baglam, islemdetay).ToString()), " ? "), baglam.deger.ToString()), " |");
+                this.islemdetay = "| " + UnityScript.Scripting.Evaluator.Eval(baglam, islemdetay).ToString() + " ? " + baglam.deger.ToString() + " |";
             }
         else
         {
@@ -251,10 +251,10 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
             if (this.puan == 0)
                 this.puan = 2;
             if (baglam.parametre == "0")
-                this.islemdetay = Boo.Lang.Runtime.RuntimeServices.op_Addition(this.islemdetay, baglam.deger.ToString());
+                this.islemdetay += baglam.deger.ToString();
             if (baglam.deger == 0)
             {
-                this.islemdetay = Boo.Lang.Runtime.RuntimeServices.op_Addition(this.islemdetay, baglam.parametre);
+                this.islemdetay += baglam.parametre;
                 // Each operator multiplies puan: + and - by 2, * and / by 3. For example, "4+7*3"
                 // gives 2, then 4, then 12.
                 if (baglam.parametre == "+" || baglam.parametre == "-")
@@ -670,15 +670,15 @@ public class easy : MonoBehaviour, IEvaluationDomainProvider
                         return;
                     // For example, "3+4" becomes "(3+4)". A later "*2" then applies to the whole
                     // sum.
-                    this.islemdetay = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("(", this.islemdetay), ")");
+                    this.islemdetay = "(" + this.islemdetay + ")";
                     this.audio.PlayOneShot(btnumber);
                     this.audio.Play();
                 }
 
             // Top row: the running score on the left and the current expression's worth three
             // fifths of the way across.
-            UnityEngine.GUI.Label(new UnityEngine.Rect(20, 20, 200, 50), Boo.Lang.Runtime.RuntimeServices.op_Addition("Score:", skor.ToString()));
-            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 5 * 3, 20, 200, 50), Boo.Lang.Runtime.RuntimeServices.op_Addition("Current:", puan.ToString()));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(20, 20, 200, 50), "Score:" + skor.ToString());
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 5 * 3, 20, 200, 50), "Current:" + puan.ToString());
             // The expression, or the wrong-answer feedback, is shown below the sixth tile row.
             UnityEngine.GUI.Label(new UnityEngine.Rect(20, UnityEngine.Screen.height / 10 * 7, UnityEngine.Screen.width - 20, UnityEngine.Screen.height / 12), islemdetay);
             // The operator row has six buttons, each w/7 wide and starting at w/14, placed just

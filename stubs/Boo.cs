@@ -22,11 +22,6 @@ namespace Boo.Lang.Runtime
             return Equals(lhs, rhs);
         }
 
-        public static string op_Addition(string lhs, string rhs)
-        {
-            return lhs + rhs;
-        }
-
         private static bool IsNumber(object value)
         {
             return value != null && Type.GetTypeCode(value.GetType()) is >= TypeCode.SByte and <= TypeCode.Decimal;
